@@ -1,0 +1,7 @@
+namespace ObriRa.Core
+{
+    public interface IEventAggregator
+    {
+        T GetEvent<T>();
+    }
+}

@@ -1,0 +1,11 @@
+namespace ObriRa.Core
+{
+    public interface IServiceController
+    {
+        ILanguage LanguageService { get; set; }
+
+        ISDK SDKService { get; set; }
+
+        IGlobalDelegate GlobalDelegateService { get; set; }
+    }
+}
