@@ -19,15 +19,6 @@ namespace ObriRa.Common
         {
         }
 
-        private string LogFilePath
-        {
-            get
-            {
-                return Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "Log",
-                    string.Format("{0:yyyyMMdd}.log", DateTime.Now));
-            }
-        }
-
         public void WriteInfoLog(string message)
         {
             Write("INFO", message);
@@ -55,11 +46,13 @@ namespace ObriRa.Common
 
         private void Write(string level, string message)
         {
-            string line = string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}", DateTime.Now, level, message);
+            DateTime now = DateTime.Now;
+            string folder = Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "Log");
+            string line = string.Format("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}", now, level, message);
             lock (fileLock)
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(LogFilePath));
-                File.AppendAllText(LogFilePath, line + Environment.NewLine);
+                Directory.CreateDirectory(folder);
+                File.AppendAllText(Path.Combine(folder, string.Format("{0:yyyyMMdd}.log", now)), line + Environment.NewLine);
             }
         }
     }

@@ -35,7 +35,9 @@ typedef struct { char *name; Store profile; } Config;
 
 static BOOL connected;
 static const char *printState = "Idle";
-static Store profile, cleanPositions, cleanActions, cleanSpeeds, solutions, boardLog;
+static Store profile, cleanPositions, cleanActions, cleanSpeeds, solutions;
+static const char *boardLog[MAX_ENTRIES];
+static int boardLogLines;
 static Config configs[MAX_CONFIGS];
 static int configCount;
 static char lastConfig[256], voltage[256], temperature[256], waveform[4096], useSolution[256];
@@ -112,10 +114,8 @@ static BOOL exists(const char *path)
 
 static void setState(const char *state)
 {
-    char line[64];
     printState = state;
-    snprintf(line, sizeof line, "%d", boardLog.n);
-    set(&boardLog, line, state);
+    if (boardLogLines < MAX_ENTRIES) boardLog[boardLogLines++] = state;
     if (stateCallBack) stateCallBack(state);
 }
 
@@ -454,7 +454,7 @@ BOOL GetLogToFile(const char *logFileName, const char *desFilePath)
     FILE *f;
     if (!connected || !logFileName || !logFileName[0] || !(f = fopen(desFilePath, "w"))) return 0;
     fprintf(f, "%s\n", logFileName);
-    for (int i = 0; i < boardLog.n; i++) fprintf(f, "%s\n", boardLog.val[i]);
+    for (int i = 0; i < boardLogLines; i++) fprintf(f, "%s\n", boardLog[i]);
     return fclose(f) == 0;
 }
 
