@@ -317,11 +317,8 @@ namespace ObriRa.Service
         [DllImport(FuncApiName)]
         public static extern bool GetHardWareVersionInfo(ref  HardWareVersionInfo hardwareVersion);
 
-        /// <summary>
-        /// The StringBuilder is passed by reference here, unlike the other buffer arguments.
-        /// </summary>
         [DllImport(FuncApiName)]
-        public static extern bool IsVersionValid(ref StringBuilder ErrMessage);
+        public static extern bool IsVersionValid(StringBuilder ErrMessage);
 
         [DllImport(FuncApiName)]
         public static extern void SetPrintYiledCallBack(PrintPredictedValueCallBack callBack);
@@ -1672,9 +1669,8 @@ namespace ObriRa.Service
         {
             try
             {
-                // The builder is passed by reference, and the log shows the message the board
-                // wrote into it.
-                var result = IsVersionValid(ref ErrMessage);
+                // The log shows the message the board wrote into the builder.
+                var result = IsVersionValid(ErrMessage);
                 LogHelper.Instance.WriteInfoLog(string.Format("Method:IsVersionValid_SDK,Result={0},ErrMessage={1}", result, ErrMessage));
                 return result;
             }

@@ -438,9 +438,9 @@ BOOL GetLinkSpeed(int *LinkSpeed)
 
 BOOL GetHardWareVersionInfo(HardWareVersionInfo *hardwareVersion) { return connected; }
 
-BOOL IsVersionValid(char **ErrMessage)
+BOOL IsVersionValid(char *ErrMessage)
 {
-    strcpy(*ErrMessage, connected ? "" : "Board not connected");
+    strcpy(ErrMessage, connected ? "" : "Board not connected");
     return connected;
 }
 
