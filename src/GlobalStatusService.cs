@@ -42,9 +42,8 @@ namespace ObriRa.Service
         {
             this.m_PrintStartTime = DateTime.Now;
             DateTime printTime = DateTime.Now;
-            // Built from the absolute ticks of the current time, so it starts as a time of day,
-            // not a zero duration.
-            this.m_printTimeSpan = new TimeSpan(printTime.Ticks);
+            // Built from the current time of day, not a zero duration.
+            this.m_printTimeSpan = printTime.TimeOfDay;
             _G_Moving_Info = new MoveInfoViewModel();
             // Sets the field directly so no profile write happens during construction.
             this.m_CleanPrintMode = -1;
