@@ -56,7 +56,7 @@ namespace ObriRa.Service
                 {
                     curLanguage = LanguageEnum.Chinese;
                 }
-                iniConfig.GetString("LanguageType", "Language", curLanguage.ToString());
+                iniConfig.SetString("LanguageType", "Language", curLanguage.ToString());
             }
             else
             {
