@@ -67,9 +67,9 @@ namespace ObriRa.Service
 
             try
             {
-                // One file per day, e.g. softwarelog_cn_20240105.txt; a null info is written as an
-                // empty line.
-                File.AppendAllLines(Path.Combine(saveFolderPath, string.Format("softwarelog_cn_{0:yyyyMMdd}.txt", DateTime.Now)), new string[] { info ?? "" });
+                // One file per day, e.g. softwarelog_cn_20240105.txt; the parameter's display name,
+                // when found, comes before the info, and a null info is written as empty text.
+                File.AppendAllLines(Path.Combine(saveFolderPath, string.Format("softwarelog_cn_{0:yyyyMMdd}.txt", DateTime.Now)), new string[] { (string.IsNullOrEmpty(propertyName) ? "" : propertyName + ":") + (info ?? "") });
             }
             catch (Exception)
             {
