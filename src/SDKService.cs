@@ -1310,8 +1310,7 @@ namespace ObriRa.Service
             try
             {
                 StopCyclicFillInk();
-                // String.Format with no arguments returns the text unchanged.
-                LogHelper.Instance.WriteInfoLog(string.Format("Method:StopCyclicFillInk_SDK"));
+                LogHelper.Instance.WriteInfoLog("Method:StopCyclicFillInk_SDK");
             }
             catch (Exception ex)
             {
