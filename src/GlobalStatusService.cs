@@ -41,9 +41,8 @@ namespace ObriRa.Service
         public GlobalStatusService()
         {
             this.m_PrintStartTime = DateTime.Now;
-            DateTime printTime = DateTime.Now;
             // Built from the current time of day, not a zero duration.
-            this.m_printTimeSpan = printTime.TimeOfDay;
+            this.m_printTimeSpan = DateTime.Now.TimeOfDay;
             _G_Moving_Info = new MoveInfoViewModel();
             // Sets the field directly so no profile write happens during construction.
             this.m_CleanPrintMode = -1;
