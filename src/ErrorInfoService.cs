@@ -30,19 +30,19 @@ namespace ObriRa.Service
             // Each line must hold at least four '@'-separated fields (code, type, text, remedy),
             // or the indexing below throws; extra fields are ignored and empty lines are not
             // skipped.
-            string[] datas = (langType == "en" ? File.ReadAllLines(Path.Combine(strStartPath, "ViewDll\\ErrorInfo\\ErrorInfo_en.txt"))
+            string[] lines = (langType == "en" ? File.ReadAllLines(Path.Combine(strStartPath, "ViewDll\\ErrorInfo\\ErrorInfo_en.txt"))
                 : File.ReadAllLines(Path.Combine(strStartPath, "ViewDll\\ErrorInfo\\ErrorInfo_cn.txt")));
 
             List<SystemLogInfo> list = new List<SystemLogInfo>();
 
-            foreach (string s in datas)
+            foreach (string line in lines)
             {
-                string[] datastr = s.Split('@');
+                string[] fields = line.Split('@');
                 SystemLogInfo info = new SystemLogInfo();
-                info.Code = datastr[0];
-                info.ErrType = datastr[1];
-                info.Content = datastr[2];
-                info.Solution = datastr[3];
+                info.Code = fields[0];
+                info.ErrType = fields[1];
+                info.Content = fields[2];
+                info.Solution = fields[3];
                 list.Add(info);
             }
 
