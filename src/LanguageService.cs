@@ -109,30 +109,30 @@ namespace ObriRa.Service
             xmlreader.XmlResolver = null;
             // The property list is read once per load. Every public property of the runtime type
             // is a candidate, including non-string ones such as UpdataLanguage.
-            var ps = this.GetType().GetProperties();
+            var properties = this.GetType().GetProperties();
             // A missing language file makes the first Read throw FileNotFoundException, and this
             // method does not catch it.
             while (xmlreader.Read())
             {
                 if (xmlreader.NodeType == XmlNodeType.Element)
                 {
-                    foreach (var item in ps)
+                    foreach (var property in properties)
                     {
                         // Names are matched case-sensitively and must equal the property name
                         // exactly, for example an element named Working_Task sets Working_Task.
                         // Elements with no matching property are ignored. A property that has no
                         // element in the file keeps whatever value it held before, so after a
                         // switch it can still show the previous language.
-                        if (xmlreader.Name == item.Name)
+                        if (xmlreader.Name == property.Name)
                         {
                             // ReadElementString returns the text content of a simple element and
                             // throws if the element contains child elements. Trim removes the
                             // indentation and line breaks around the text in the file.
-                            item.SetValue(this, xmlreader.ReadElementString().Trim(), null);
+                            property.SetValue(this, xmlreader.ReadElementString().Trim(), null);
                             // The property name is handed to CallBack from NotifyHelper once for
                             // each text set, so the interface is told about each changed text
                             // individually.
-                            CallBack(item.Name);
+                            CallBack(property.Name);
                             // Property names are unique, so once a match is found there is nothing
                             // further to look for.
                             break;
