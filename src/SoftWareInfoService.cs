@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.IO;
-using System.Linq;
 using ObriRa.Core;
 
 namespace ObriRa.Service
@@ -22,19 +21,19 @@ namespace ObriRa.Service
             var filePath = Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "ViewDll\\ParamName\\ParamNameDic.txt");
             try
             {
-                foreach (var item in File.ReadAllLines(filePath))
+                foreach (var line in File.ReadAllLines(filePath))
                 {
-                    if (!string.IsNullOrEmpty(item))
+                    if (!string.IsNullOrEmpty(line))
                     {
                         // Only the first two comma-separated fields are used, so a display name
                         // containing a comma is cut at that comma.
-                        var array = item.Split(',');  //ESS_PrinterSetInfo_IsRemoteCompensation_NeedToWrite,打开远程通信
+                        var fields = line.Split(',');  //ESS_PrinterSetInfo_IsRemoteCompensation_NeedToWrite,打开远程通信
 
-                        if (array.Count() >= 2)
+                        if (fields.Length >= 2)
                         {
                             // Add throws on a repeated key, so a duplicate name in the file aborts
                             // loading through the rethrow below.
-                            cnPropertyNameDic.Add(array[0], array[1]);
+                            cnPropertyNameDic.Add(fields[0], fields[1]);
                         }
                     }
                 }
